@@ -32,7 +32,7 @@ public class BibosRobotTail : MonoBehaviour
 			}
 		}
 		additiveRotation += Time.deltaTime * 180 * speed;
-		gameObject.transform.localEulerAngles += new Vector3(additiveRotation, 0,0);
+		gameObject.transform.localEulerAngles = new Vector3(additiveRotation, 0,0);
 
 	}
 

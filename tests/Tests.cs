@@ -27,7 +27,7 @@ public class Tests
 		Assert.Equal(0.3f, bibos.SwimAnimSpeedModifier);
 		bibos.IsSwimming = bibos.IsSprinting = true;
 		Frame(0.5f);
-		Assert.Equal(90 + 1080, tail.transform.localEulerAngles.x);
+		Assert.Equal(1080, tail.transform.localEulerAngles.x);
 		tail.bibos = null;
 		Frame(0);
 		Assert.Equal(11, tail.speed);

@@ -46,7 +46,7 @@ namespace Assets.Code
             //Because the only non-batchable thing in this game is the trees and the grass,
             //the best performance comes statically batching everything else.
             if (GetType() == typeof(Thing))
-                Map.Instance.StartCoroutine(ActivateAfter(gameObject, 0.1f));
+                Map.Instance?.StartCoroutine(ActivateAfter(gameObject, 0.1f));
 
             if (Map.Instance != null)
                 Map.Instance.Add(this);
