@@ -1,8 +1,5 @@
 using UnityEngine.Networking;
 
-/// <summary>
-/// The game's network manager.
-/// </summary>
 public class CustomNetworkManager : NetworkManager
 {
 	public static bool IsClient;

@@ -36,6 +36,8 @@ public class Tests
 	[Fact]
 	public void PlainThingIsActivatedAfterATenthOfASecond()
 	{
+		Map.Instance = null;
+		new GameObject().AddComponent<Thing>();
 		new GameObject().AddComponent<Map>();
 		var thing = new GameObject().AddComponent<Thing>().gameObject;
 		thing.SetActive(false);
